@@ -21,7 +21,7 @@ namespace NotaDeEntregaCaltalin
 			var nota = new NotaGenericaDI();
 			nota.CarpetaImpl = new CarpetaCaltalin();
 			nota.ParamsCargaManualImpl = new ParamsCargaManualCaltalin();
-			nota.LocalReportName = "RemitoCaltalin.rdlc";
+			nota.LocalReport = "RemitoCaltalin.rdlc";
 			// The SQL script ships as an embedded resource, so the client's queries travel with
 			// the executable rather than a loose file.
 			nota.ScriptSql = Properties.Resources.RemitoCaltalin;

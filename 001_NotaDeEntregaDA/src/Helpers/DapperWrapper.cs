@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Reflection;
 using Dapper;
+using NotaDeEntrega.Lib.GeneralHelpers;
 
 namespace NotaDeEntrega.DA.Helpers
 {
@@ -36,7 +37,7 @@ namespace NotaDeEntrega.DA.Helpers
                     // parameterless constructor.
                     if (value != null)
                     {
-                        object convertedValue = EntitiesHelper.ChangeType(value, property.PropertyType);
+                        object convertedValue = EntitiesHandler.ChangeType(value, property.PropertyType);
 
                         property.SetValue(Result, convertedValue, null);
                     }

@@ -175,9 +175,9 @@ namespace NotaDeEntrega.DA.Helpers
                 // Operator text comes from the comparison's Description; the value always goes
                 // through a parameter named after the column.
                 Query.QueryString += "(" + param.Name + " " + GeneralUtil.ToDescriptionString(param.Comparision) + " @" + param.Name + ") ";
-                if (param.Comparision == SqlComparision.Contains)
+                if (param.Comparision == SqlComparision.Like)
                 {
-                    // Contains wraps the value in % wildcards for a LIKE match.
+                    // Like wraps the value in % wildcards for a LIKE match.
                     Query.Parameters.Add(param.Name, "%" + param.Value + "%");
                 }
                 else

@@ -115,5 +115,24 @@ namespace NotaDeEntrega.DA.ReflectiveDA
                 conn.Execute(ScriptText);
             }
         }
+
+        /// <summary>
+        /// Same as RunScript, on the database the connection string names.
+        /// </summary>
+        public static void RunScript(string ScriptText, string ConnectionString)
+        {
+            using (IDbConnection conn = new SqlConnection(ConnectionString))
+            {
+                conn.Execute(ScriptText);
+            }
+        }
+
+        /// <summary>
+        /// Runs the text as given and hands back its rows, each column readable by name.
+        /// </summary>
+        public static IEnumerable<dynamic> Raw(string QueryString, string ConnectionString)
+        {
+            return DapperWrapper.Query(QueryString, ConnectionString);
+        }
     }
 }

@@ -122,7 +122,7 @@ namespace NotaDeEntrega.Lib.FormHelpers {
             return ParamsImplementation;
         }
 
-        public static void SetParamsCargaManual(IParamsCargaManual Params, ReportViewer RV) {
+        public static void SetParamsCargaManual(IParamsCargaManual Params, ReportViewer RV, string DateFormat) {
             // Only properties marked with the Param attribute are sent to the report.
             var RealParams =
                 Params.GetType().GetProperties().Where(
@@ -130,7 +130,7 @@ namespace NotaDeEntrega.Lib.FormHelpers {
                     );
 
             foreach (var ParamProp in RealParams) {
-                SetParam(RV, ParamProp.Name, ParamProp.GetValue(Params, null));
+                SetParam(RV, ParamProp.Name, FormatDate(ParamProp.GetValue(Params, null), DateFormat));
             }
         }
 
@@ -144,15 +144,24 @@ namespace NotaDeEntrega.Lib.FormHelpers {
             SetParam(RV, ParamName, fileUri.AbsoluteUri);
         }
 
-        public static void SetParamsFromEntity(ReportViewer RV, object Entity) {
+        public static void SetParamsFromEntity(ReportViewer RV, object Entity, string DateFormat) {
             var Props = Entity.GetType().GetProperties();
 
             foreach (var ReportParameter in RV.LocalReport.GetParameters()) {
                 var Property = TryResolveParam(Props, ReportParameter);
                 if (Property == null) { continue; }
 
-                SetParam(RV, ReportParameter.Name, Property.GetValue(Entity, null));
+                SetParam(RV, ReportParameter.Name, FormatDate(Property.GetValue(Entity, null), DateFormat));
             }
+        }
+
+        // Dates, and text that DateTime.TryParse reads, go out in DateFormat; a null format keeps the value.
+        private static object FormatDate(object Valor, string DateFormat) {
+            DateTime date;
+            if (DateFormat == null || Valor == null) { return Valor; }
+            if (Valor is DateTime) { return ((DateTime)Valor).ToString(DateFormat); }
+
+            return DateTime.TryParse(Valor.ToString(), out date) ? date.ToString(DateFormat) : Valor;
         }
 
         private static PropertyInfo TryResolveParam(PropertyInfo[] EntityProps, ReportParameterInfo ReportParameterToMatch) {

@@ -2,7 +2,6 @@
 
 using Alpha.Utilidades.General;
 using Microsoft.Reporting.WinForms;
-using NotaDeEntrega.Lib.MyConfiguration;
 using System;
 using System.Diagnostics;
 using System.Drawing.Printing;
