@@ -10,4 +10,5 @@ server=$!
 trap 'kill $server; rm -rf "$data"' EXIT
 until grep -q listening "$data/server.log"; do sleep 0.2; done
 cd tests/NotaDeEntrega.Tests/bin/Debug
-LANG=es_AR.UTF-8 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe NotaDeEntrega.Tests.dll "$@"
+# BROWSER=true: xdg-open, which Guardar Remito calls to show the folder, opens nothing here.
+BROWSER=true LANG=es_AR.UTF-8 MONO_IOMAP=all xvfb-run -a -s "-screen 0 1280x1024x24" mono ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe NotaDeEntrega.Tests.dll "$@"

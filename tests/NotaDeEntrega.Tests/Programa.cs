@@ -22,31 +22,34 @@ namespace NotaDeEntrega.Tests
         public Programa(string Nombre, bool Cargar = true)
         {
             MethodInfo main = Assembly.Load(Nombre).GetType(Nombre + ".Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            var antes = Application.OpenForms.OfType<frmMain>().ToList();
             hilo = new Thread(() => main.Invoke(null, null));
             hilo.SetApartmentState(ApartmentState.STA);
             hilo.IsBackground = true;
             hilo.Start();
-            Main = Esperar<frmMain>(x => x.IsHandleCreated);
+            Hasta(() => Application.OpenForms.OfType<frmMain>().Any(x => !antes.Contains(x) && x.IsHandleCreated));
+            Main = Application.OpenForms.OfType<frmMain>().First(x => !antes.Contains(x));
             if (Cargar)
             {
                 Cargado();
             }
         }
 
-        // Waits until the main window has been shown, that is, its Load is over (Mono's own flag).
         public void Cargado()
         {
-            FieldInfo mostrado = typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance);
-            Esperar<frmMain>(x => x == Main && (bool)mostrado.GetValue(x));
+            Esperar<frmMain>(x => x == Main);
         }
 
-        // Waits for an open window of type T that satisfies the condition.
+        private static readonly FieldInfo Mostrado = typeof(Form).GetField("shown_raised", BindingFlags.NonPublic | BindingFlags.Instance);
+
+        // Waits for a window of type T that has been shown, that is, whose Load is over (Mono's
+        // own flag), and that satisfies the condition.
         public static T Esperar<T>(Func<T, bool> Condicion = null) where T : Form
         {
             var reloj = Stopwatch.StartNew();
             while (reloj.Elapsed < TimeSpan.FromSeconds(30))
             {
-                T form = Application.OpenForms.OfType<T>().LastOrDefault(x => Condicion == null || Condicion(x));
+                T form = Application.OpenForms.OfType<T>().LastOrDefault(x => (bool)Mostrado.GetValue(x) && (Condicion == null || Condicion(x)));
                 if (form != null)
                 {
                     return form;
@@ -56,12 +59,26 @@ namespace NotaDeEntrega.Tests
             throw new TimeoutException("No se abrió " + typeof(T).Name);
         }
 
-        // Waits for a message box, hands back its text and answers it with the given button.
+        public static void Hasta(Func<bool> Condicion)
+        {
+            var reloj = Stopwatch.StartNew();
+            while (!Condicion())
+            {
+                if (reloj.Elapsed > TimeSpan.FromSeconds(30))
+                {
+                    throw new TimeoutException();
+                }
+                Thread.Sleep(100);
+            }
+        }
+
+        // Waits for a message box, hands back its caption and text (Mono paints the text itself)
+        // and answers it with the given button.
         public static string Responder(string Boton = "OK")
         {
-            Form caja = Esperar<Form>(x => x.GetType().Name == "MessageBoxForm" && x.Visible);
-            string texto = (string)caja.Invoke(new Func<string>(() => string.Join("\n", Todos(caja).Select(x => x.Text))));
-            caja.Invoke(new Action(() => Todos(caja).OfType<Button>().First(x => x.Text.Replace("&", "") == Boton).PerformClick()));
+            Form caja = Esperar<Form>(x => x.GetType().Name == "MessageBoxForm");
+            string texto = caja.Text + "\n" + caja.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(caja);
+            Pulsar(caja, Boton);
             return texto;
         }
 
@@ -97,8 +114,23 @@ namespace NotaDeEntrega.Tests
             return En(() => NotaDeEntrega.Lib.FormHelpers.ReportLib.GetParam((Microsoft.Reporting.WinForms.ReportViewer)Main.Controls["RV"], Nombre));
         }
 
+        // Waits for a standard dialog (Save As, Print) by its title and hands back its controls.
+        public static Form Dialogo(string Titulo)
+        {
+            return Esperar<Form>(x => x.Text == Titulo);
+        }
+
+        public static void Pulsar(Form Dialogo, string Boton)
+        {
+            Dialogo.Invoke(new Action(() => Todos(Dialogo).OfType<Button>().First(x => x.Text.Replace("&", "") == Boton).PerformClick()));
+        }
+
         public void Dispose()
         {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(x => x != Main).ToList())
+            {
+                form.BeginInvoke(new Action(() => form.Close()));
+            }
             if (hilo.IsAlive && !Main.IsDisposed)
             {
                 Main.BeginInvoke(new Action(() => Main.Close()));

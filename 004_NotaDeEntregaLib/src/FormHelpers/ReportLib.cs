@@ -155,13 +155,14 @@ namespace NotaDeEntrega.Lib.FormHelpers {
             }
         }
 
-        // Dates, and text that DateTime.TryParse reads, go out in DateFormat; a null format keeps the value.
+        // Dates, and text that DateTime.TryParse reads but that is no number (such as "1.500"), go out in
+        // DateFormat; a null format keeps the value.
         private static object FormatDate(object Valor, string DateFormat) {
             DateTime date;
             if (DateFormat == null || Valor == null) { return Valor; }
             if (Valor is DateTime) { return ((DateTime)Valor).ToString(DateFormat); }
 
-            return DateTime.TryParse(Valor.ToString(), out date) ? date.ToString(DateFormat) : Valor;
+            return DateTime.TryParse(Valor.ToString(), out date) && !double.TryParse(Valor.ToString(), out _) ? date.ToString(DateFormat) : Valor;
         }
 
         private static PropertyInfo TryResolveParam(PropertyInfo[] EntityProps, ReportParameterInfo ReportParameterToMatch) {

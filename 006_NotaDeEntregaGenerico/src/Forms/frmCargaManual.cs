@@ -50,9 +50,9 @@ namespace NotaDeEntregaGenerico.Forms
             if (c == null) return false;
             string Value = p.GetValue(Params, null).ToString();
             DateTime date;
-            // Any text that DateTime.TryParse accepts is rewritten in frmMain.DateFormat();
-            // everything else is copied as is.
-            c.Controls[ControlName].Text = DateTime.TryParse(Value, out date) ? date.ToString(frmMain.DateFormat()) : Value;
+            // Any text that DateTime.TryParse accepts and that is no number (such as "1.500") is
+            // rewritten in frmMain.DateFormat(); everything else is copied as is.
+            c.Controls[ControlName].Text = DateTime.TryParse(Value, out date) && !double.TryParse(Value, out _) ? date.ToString(frmMain.DateFormat()) : Value;
             return true;
         }
 

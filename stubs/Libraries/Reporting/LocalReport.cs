@@ -68,7 +68,12 @@ namespace Microsoft.Reporting.WinForms
             }
             set
             {
-                // The file is read when parameters are first needed, not here.
+                // The file is read when parameters are first needed, not here. Setting the same
+                // path again keeps the values.
+                if (value == reportPath)
+                {
+                    return;
+                }
                 reportPath = value;
                 names = null;
                 values = null;
