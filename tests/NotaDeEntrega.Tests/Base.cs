@@ -1,4 +1,5 @@
 using Dapper;
+using System.ComponentModel;
 using NotaDeEntrega.DA.DA;
 using System.Configuration;
 using System.Data.SqlClient;
@@ -42,9 +43,17 @@ namespace NotaDeEntrega.Tests
             }
         }
 
-        // Drops the tables, so the next program to start makes its own with its script.
+        public static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(NotaDeEntregaGenerico.Forms.frmMain).Assembly.GetType("NotaDeEntregaGenerico.Properties.Settings").GetProperty("Default").GetValue(null);
+
+        // The user settings (logo, title, Volatile...) go back to their defaults, and the tables are
+        // dropped, so the next program to start makes its own with its script.
         public static void Limpiar()
         {
+            foreach (SettingsProperty ajuste in Settings.Properties)
+            {
+                Settings[ajuste.Name] = TypeDescriptor.GetConverter(ajuste.PropertyType).ConvertFromInvariantString((string)ajuste.DefaultValue);
+            }
+            Settings.Save();
             Ejecutar(Internos, "DROP TABLE IF EXISTS [dbo].[CaratulaRemito]; DROP TABLE IF EXISTS [dbo].[ClienteRemito]; DROP TABLE IF EXISTS [dbo].[Remito_Params]");
             Ejecutar(Kv, "DROP TABLE IF EXISTS [dbo].[NotaDeEntregaKV]");
         }

@@ -3,7 +3,6 @@ using Microsoft.Reporting.WinForms;
 using NotaDeEntrega.Lib.FormHelpers;
 using NotaDeEntregaGenerico.Forms;
 using System;
-using System.ComponentModel;
 using System.Configuration;
 using System.IO;
 using System.Linq;
@@ -20,16 +19,10 @@ namespace NotaDeEntrega.Tests
         private const string Meltenex = "NotaDeEntregaMeltenex";
         private const string Caltalin = "NotaDeEntregaCaltalin";
 
-        private static readonly ApplicationSettingsBase Settings = (ApplicationSettingsBase)typeof(frmMain).Assembly.GetType("NotaDeEntregaGenerico.Properties.Settings").GetProperty("Default").GetValue(null);
+        private static readonly ApplicationSettingsBase Settings = Base.Settings;
 
         public ProgramasTests()
         {
-            // The user settings (logo, title, Volatile...) and the databases start afresh.
-            foreach (SettingsProperty ajuste in Settings.Properties)
-            {
-                Settings[ajuste.Name] = TypeDescriptor.GetConverter(ajuste.PropertyType).ConvertFromInvariantString((string)ajuste.DefaultValue);
-            }
-            Settings.Save();
             Base.Limpiar();
         }
 
