@@ -6,7 +6,6 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
 using System.Net.Sockets;
-using System.Numerics;
 using System.Text;
 using Microsoft.Data.Sqlite;
 
@@ -229,53 +228,37 @@ namespace Stubs.SqlServer
             int start = BitConverter.ToInt32(message, 0);
             string sql = Encoding.Unicode.GetString(message, start, message.Length - start);
             TokenWriter w = new TokenWriter();
-            Execute(w, sql, new List<KeyValuePair<string, object>>(), false);
+            Execute(w, sql, new List<KeyValuePair<string, string>>(), false);
             return w;
         }
 
-        // RPC: only sp_executesql, with @stmt, @params and the named values.
+        // RPC: only sp_executesql, which SqlClient calls by its id (10), with @stmt, @params and then
+        // the named values.
         private TokenWriter Rpc(byte[] message)
         {
-            TokenWriter w = new TokenWriter();
             RpcReader r = new RpcReader(message, BitConverter.ToInt32(message, 0));
-            int nameLength = r.UShort();
-            string name = null;
-            int procId = 0;
-            if (nameLength == 0xFFFF)
+            if (r.UShort() != 0xFFFF || r.UShort() != 10)
             {
-                procId = r.UShort();
-            }
-            else
-            {
-                name = r.Chars(nameLength);
+                throw new NotSupportedException("The SQL Server stand-in only runs sp_executesql.");
             }
             r.UShort();
-            List<KeyValuePair<string, object>> parameters = new List<KeyValuePair<string, object>>();
-            while (!r.AtEnd && r.Peek() != 0xFF && r.Peek() != 0xFE)
+            List<KeyValuePair<string, string>> parameters = new List<KeyValuePair<string, string>>();
+            while (!r.AtEnd)
             {
                 string paramName = r.Chars(r.Byte());
                 r.Byte();
-                parameters.Add(new KeyValuePair<string, object>(paramName, r.Value()));
+                parameters.Add(new KeyValuePair<string, string>(paramName, r.Value()));
             }
-
-            bool isExecuteSql = procId == 10
-                || (name != null && (name.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase)
-                    || name.EndsWith(".sp_executesql", StringComparison.OrdinalIgnoreCase)));
-            if (!isExecuteSql || parameters.Count == 0)
-            {
-                w.Error("Could not find stored procedure '" + (name ?? "#" + procId) + "'.");
-                w.Done(0xFE, 0x0002, 0, 0);
-                return w;
-            }
-            string sql = Convert.ToString(parameters[0].Value, CultureInfo.InvariantCulture);
-            parameters.RemoveRange(0, Math.Min(2, parameters.Count));
+            string sql = parameters[0].Value;
+            parameters.RemoveRange(0, 2);
+            TokenWriter w = new TokenWriter();
             Execute(w, sql, parameters, true);
             return w;
         }
 
         // Runs the script; each statement ends in DONE (batch) or DONEINPROC (RPC), then the final
         // DONE or RETURNSTATUS and DONEPROC. The first error stops the script.
-        private void Execute(TokenWriter w, string sql, List<KeyValuePair<string, object>> parameters, bool rpc)
+        private void Execute(TokenWriter w, string sql, List<KeyValuePair<string, string>> parameters, bool rpc)
         {
             byte doneToken = rpc ? (byte)0xFF : (byte)0xFD;
             try
@@ -426,7 +409,8 @@ namespace Stubs.SqlServer
             }
         }
 
-        // Reads RPC parameters: TYPE_INFO then the value, turned into a value SQLite can bind.
+        // Reads RPC parameters. The project sends only strings, which SqlClient types as NVARCHAR
+        // (NCHAR, VARCHAR and CHAR read the same way); NULL is the null length.
         private sealed class RpcReader
         {
             private readonly byte[] data;
@@ -444,11 +428,6 @@ namespace Stubs.SqlServer
                 {
                     return pos >= data.Length;
                 }
-            }
-
-            public byte Peek()
-            {
-                return data[pos];
             }
 
             public byte Byte()
@@ -470,205 +449,41 @@ namespace Stubs.SqlServer
                 return value;
             }
 
+            // TYPE_INFO (type, maximum length, collation), then the value: a length and the bytes,
+            // or PLP for a MAX type.
+            public string Value()
+            {
+                byte type = Byte();
+                bool unicode = type == 0xE7 || type == 0xEF;
+                if (!unicode && type != 0xA7 && type != 0xAF)
+                {
+                    throw new NotSupportedException("The SQL Server stand-in does not support parameter type 0x" + type.ToString("X2") + ".");
+                }
+                int maxLength = UShort();
+                pos += 5;
+                byte[] bytes;
+                if (maxLength == 0xFFFF)
+                {
+                    bytes = Plp();
+                }
+                else
+                {
+                    int length = UShort();
+                    bytes = length == 0xFFFF ? null : Take(length);
+                }
+                if (bytes == null)
+                {
+                    return null;
+                }
+                return unicode ? Encoding.Unicode.GetString(bytes) : Encoding.Latin1.GetString(bytes);
+            }
+
             private byte[] Take(int count)
             {
                 byte[] value = new byte[count];
                 Buffer.BlockCopy(data, pos, value, 0, count);
                 pos += count;
                 return value;
-            }
-
-            public object Value()
-            {
-                byte type = Byte();
-                switch (type)
-                {
-                    case 0x1F:
-                        return null;
-                    case 0x30:
-                    case 0x32:
-                    case 0x34:
-                    case 0x38:
-                    case 0x7F:
-                    case 0x3B:
-                    case 0x3E:
-                    case 0x3A:
-                    case 0x3D:
-                    case 0x7A:
-                    case 0x3C:
-                        return Fixed(type, FixedLength(type));
-                    case 0x26:
-                    case 0x68:
-                    case 0x6D:
-                    case 0x6E:
-                    case 0x6F:
-                    case 0x24:
-                    {
-                        Byte();
-                        int length = Byte();
-                        return length == 0 ? null : Fixed(type, length);
-                    }
-                    case 0x6A:
-                    case 0x6C:
-                    {
-                        Byte();
-                        Byte();
-                        int scale = Byte();
-                        int length = Byte();
-                        if (length == 0)
-                        {
-                            return null;
-                        }
-                        bool positive = Byte() == 1;
-                        BigInteger magnitude = new BigInteger(Take(length - 1), true);
-                        double value = (double)magnitude / Math.Pow(10, scale);
-                        return positive ? value : -value;
-                    }
-                    case 0x28:
-                    {
-                        int length = Byte();
-                        return length == 0 ? null : Date(Take(3), 0).ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
-                    }
-                    case 0x29:
-                    case 0x2A:
-                    case 0x2B:
-                    {
-                        int scale = Byte();
-                        int length = Byte();
-                        if (length == 0)
-                        {
-                            return null;
-                        }
-                        byte[] bytes = Take(length);
-                        int timeLength = type == 0x29 ? length : length - (type == 0x2B ? 5 : 3);
-                        ulong units = 0;
-                        for (int i = timeLength - 1; i >= 0; i--)
-                        {
-                            units = (units << 8) | bytes[i];
-                        }
-                        TimeSpan time = TimeSpan.FromTicks((long)(units * (ulong)Math.Pow(10, 7 - scale)));
-                        if (type == 0x29)
-                        {
-                            return time.ToString("c", CultureInfo.InvariantCulture);
-                        }
-                        return (Date(bytes, timeLength) + time).ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
-                    }
-                    case 0xE7:
-                    case 0xEF:
-                    case 0xA7:
-                    case 0xAF:
-                    case 0xA5:
-                    case 0xAD:
-                    {
-                        int maxLength = UShort();
-                        bool text = type != 0xA5 && type != 0xAD;
-                        if (text)
-                        {
-                            pos += 5;
-                        }
-                        byte[] bytes;
-                        if (maxLength == 0xFFFF)
-                        {
-                            bytes = Plp();
-                        }
-                        else
-                        {
-                            int length = UShort();
-                            bytes = length == 0xFFFF ? null : Take(length);
-                        }
-                        return Decode(type, bytes);
-                    }
-                    case 0x63:
-                    case 0x23:
-                    case 0x22:
-                    {
-                        pos += 4;
-                        if (type != 0x22)
-                        {
-                            pos += 5;
-                        }
-                        int length = BitConverter.ToInt32(data, pos);
-                        pos += 4;
-                        return Decode(type, length < 0 ? null : Take(length));
-                    }
-                    default:
-                        throw new NotSupportedException("The SQL Server stand-in does not support parameter type 0x" + type.ToString("X2") + ".");
-                }
-            }
-
-            private static int FixedLength(byte type)
-            {
-                switch (type)
-                {
-                    case 0x30:
-                    case 0x32:
-                        return 1;
-                    case 0x34:
-                        return 2;
-                    case 0x38:
-                    case 0x3B:
-                    case 0x3A:
-                    case 0x7A:
-                        return 4;
-                    default:
-                        return 8;
-                }
-            }
-
-            // INTN, BITN, FLTN, MONEYN, DATETIMN and GUID read as their fixed form of this length.
-            private object Fixed(byte type, int length)
-            {
-                byte[] b = Take(length);
-                switch (type)
-                {
-                    case 0x30:
-                    case 0x32:
-                    case 0x68:
-                        return (long)b[0];
-                    case 0x34:
-                        return (long)BitConverter.ToInt16(b, 0);
-                    case 0x38:
-                        return (long)BitConverter.ToInt32(b, 0);
-                    case 0x7F:
-                        return BitConverter.ToInt64(b, 0);
-                    case 0x26:
-                        return length == 1 ? b[0] : length == 2 ? BitConverter.ToInt16(b, 0)
-                            : length == 4 ? (long)BitConverter.ToInt32(b, 0) : BitConverter.ToInt64(b, 0);
-                    case 0x3B:
-                        return (double)BitConverter.ToSingle(b, 0);
-                    case 0x3E:
-                        return BitConverter.ToDouble(b, 0);
-                    case 0x6D:
-                        return length == 4 ? (double)BitConverter.ToSingle(b, 0) : BitConverter.ToDouble(b, 0);
-                    case 0x7A:
-                        return BitConverter.ToInt32(b, 0) / 10000.0;
-                    case 0x3C:
-                    case 0x6E:
-                        if (length == 4)
-                        {
-                            return BitConverter.ToInt32(b, 0) / 10000.0;
-                        }
-                        return (((long)BitConverter.ToInt32(b, 0) << 32) | BitConverter.ToUInt32(b, 4)) / 10000.0;
-                    case 0x24:
-                        return new Guid(b).ToString();
-                    default:
-                        DateTime value;
-                        if (length == 4)
-                        {
-                            value = new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(b, 0)).AddMinutes(BitConverter.ToUInt16(b, 2));
-                        }
-                        else
-                        {
-                            value = new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(b, 0))
-                                .AddMilliseconds(Math.Round(BitConverter.ToUInt32(b, 4) * 10 / 3.0));
-                        }
-                        return value.ToString("yyyy-MM-dd HH:mm:ss.fff", CultureInfo.InvariantCulture);
-                }
-            }
-
-            private static DateTime Date(byte[] b, int offset)
-            {
-                return new DateTime(1, 1, 1).AddDays(b[offset] | (b[offset + 1] << 8) | (b[offset + 2] << 16));
             }
 
             private byte[] Plp()
@@ -691,23 +506,6 @@ namespace Stubs.SqlServer
                     value.Write(data, pos, chunk);
                     pos += chunk;
                 }
-            }
-
-            private static object Decode(byte type, byte[] bytes)
-            {
-                if (bytes == null)
-                {
-                    return null;
-                }
-                if (type == 0xE7 || type == 0xEF || type == 0x63)
-                {
-                    return Encoding.Unicode.GetString(bytes);
-                }
-                if (type == 0xA7 || type == 0xAF || type == 0x23)
-                {
-                    return Encoding.Latin1.GetString(bytes);
-                }
-                return bytes;
             }
         }
     }

@@ -1,8 +1,7 @@
 // Stand-in for DevExpress.XtraBars.Navigation (DevExpress WinForms): a TabPane that shows a row
 // of page captions and, below it, the selected page. Pages are panels; the controls put on a page
-// stay its direct children.
+// stay its direct children. The row is built again at EndInit and whenever a page is added.
 using System;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -12,9 +11,6 @@ namespace DevExpress.XtraBars.Navigation
 {
     public enum ItemShowMode
     {
-        Default,
-        Image,
-        Text,
         ImageAndText
     }
 
@@ -25,11 +21,18 @@ namespace DevExpress.XtraBars.Navigation
 
         public TabPane()
         {
-            Pages = new NavigationPageCollection(this);
+            Pages = new OwnedCollection<NavigationPageBase>(page =>
+            {
+                if (!Controls.Contains(page))
+                {
+                    Controls.Add(page);
+                }
+                RebuildHeader();
+            });
             Controls.Add(header);
         }
 
-        public NavigationPageCollection Pages { get; }
+        public OwnedCollection<NavigationPageBase> Pages { get; }
         public Size RegularSize { get; set; }
 
         public NavigationPageBase SelectedPage
@@ -52,7 +55,7 @@ namespace DevExpress.XtraBars.Navigation
         }
 
         // One button-style radio button per page, in the order of Pages.
-        internal void RebuildHeader()
+        private void RebuildHeader()
         {
             Control[] oldButtons = header.Controls.Cast<Control>().ToArray();
             header.Controls.Clear();
@@ -107,72 +110,19 @@ namespace DevExpress.XtraBars.Navigation
         }
     }
 
-    public class NavigationPageCollection : Collection<NavigationPageBase>
-    {
-        private readonly TabPane owner;
-
-        internal NavigationPageCollection(TabPane owner)
-        {
-            this.owner = owner;
-        }
-
-        public void AddRange(NavigationPageBase[] pages)
-        {
-            foreach (NavigationPageBase page in pages)
-            {
-                Add(page);
-            }
-        }
-
-        protected override void InsertItem(int index, NavigationPageBase item)
-        {
-            base.InsertItem(index, item);
-            if (!owner.Controls.Contains(item))
-            {
-                owner.Controls.Add(item);
-            }
-            owner.RebuildHeader();
-        }
-    }
-
     public class NavigationPageBase : Panel
     {
     }
 
     public class TabNavigationPage : NavigationPageBase
     {
-        private string caption;
-        private Image image;
-
-        public TabNavigationPage()
-        {
-            Properties = new TabNavigationPageProperties();
-        }
-
-        public TabNavigationPageProperties Properties { get; }
+        public TabNavigationPageProperties Properties { get; } = new TabNavigationPageProperties();
         public ItemShowMode ItemShowMode { get; set; }
         public string PageText { get; set; }
 
         // Caption and Image show on the page's button in the TabPane header.
-        public string Caption
-        {
-            get { return caption; }
-            set
-            {
-                caption = value;
-                (Parent as TabPane)?.RebuildHeader();
-            }
-        }
-
-        public Image Image
-        {
-            get { return image; }
-            set
-            {
-                image = value;
-                (Parent as TabPane)?.RebuildHeader();
-            }
-        }
+        public string Caption { get; set; }
+        public Image Image { get; set; }
     }
 
     public class TabNavigationPageProperties

@@ -5,7 +5,6 @@
 // changes to an item's Caption, Visibility, Enabled, SuperTip or Checked show on its control.
 using System;
 using System.Collections.Generic;
-using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
@@ -16,9 +15,6 @@ namespace DevExpress.XtraBars.Ribbon
 {
     public enum RibbonQuickAccessToolbarLocation
     {
-        Default,
-        Above,
-        Below,
         Hidden
     }
 
@@ -33,7 +29,11 @@ namespace DevExpress.XtraBars.Ribbon
         {
             ExpandCollapseItem = new BarButtonItem();
             Items = new List<BarItem>();
-            Pages = new RibbonPageCollection(this);
+            Pages = new OwnedCollection<RibbonPage>(page =>
+            {
+                page.Ribbon = this;
+                Rebuild();
+            });
             RepositoryItems = new List<RepositoryItem>();
             Dock = DockStyle.Top;
             Height = 116;
@@ -44,7 +44,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarButtonItem ExpandCollapseItem { get; }
         public List<BarItem> Items { get; }
         public int MaxItemId { get; set; }
-        public RibbonPageCollection Pages { get; }
+        public OwnedCollection<RibbonPage> Pages { get; }
         public List<RepositoryItem> RepositoryItems { get; }
         public RibbonQuickAccessToolbarLocation ToolbarLocation { get; set; }
 
@@ -180,68 +180,22 @@ namespace DevExpress.XtraBars.Ribbon
         }
     }
 
-    public class RibbonPageCollection : Collection<RibbonPage>
-    {
-        private readonly RibbonControl ribbon;
-
-        internal RibbonPageCollection(RibbonControl ribbon)
-        {
-            this.ribbon = ribbon;
-        }
-
-        public void AddRange(RibbonPage[] pages)
-        {
-            foreach (RibbonPage page in pages)
-            {
-                Add(page);
-            }
-        }
-
-        protected override void InsertItem(int index, RibbonPage item)
-        {
-            base.InsertItem(index, item);
-            item.Ribbon = ribbon;
-            ribbon.Rebuild();
-        }
-    }
-
     public class RibbonPage
     {
         public RibbonPage()
         {
-            Groups = new RibbonPageGroupCollection(this);
+            Groups = new OwnedCollection<RibbonPageGroup>(group =>
+            {
+                group.Page = this;
+                Ribbon?.Rebuild();
+            });
         }
 
-        public RibbonPageGroupCollection Groups { get; }
+        public OwnedCollection<RibbonPageGroup> Groups { get; }
         public string Name { get; set; }
         public string Text { get; set; }
 
         internal RibbonControl Ribbon { get; set; }
-    }
-
-    public class RibbonPageGroupCollection : Collection<RibbonPageGroup>
-    {
-        private readonly RibbonPage page;
-
-        internal RibbonPageGroupCollection(RibbonPage page)
-        {
-            this.page = page;
-        }
-
-        public void AddRange(RibbonPageGroup[] groups)
-        {
-            foreach (RibbonPageGroup group in groups)
-            {
-                Add(group);
-            }
-        }
-
-        protected override void InsertItem(int index, RibbonPageGroup item)
-        {
-            base.InsertItem(index, item);
-            item.Page = page;
-            page.Ribbon?.Rebuild();
-        }
     }
 
     public class RibbonPageGroup
@@ -269,13 +223,8 @@ namespace DevExpress.XtraBars.Ribbon
 
         internal List<BarItemLink> Links { get; } = new List<BarItemLink>();
 
-        public void Add(BarItem item)
-        {
-            Add(item, false);
-        }
-
         // beginGroup draws a separator before the item.
-        public void Add(BarItem item, bool beginGroup)
+        public void Add(BarItem item, bool beginGroup = false)
         {
             Links.Add(new BarItemLink { Item = item, BeginGroup = beginGroup });
             group.Page?.Ribbon?.Rebuild();

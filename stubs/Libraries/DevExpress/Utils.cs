@@ -10,10 +10,7 @@ namespace DevExpress.Utils
 {
     public enum FormatType
     {
-        None,
-        Numeric,
-        DateTime,
-        Custom
+        DateTime
     }
 
     // A format string and its kind, as used by DateEdit's DisplayFormat and EditFormat.
@@ -54,7 +51,7 @@ namespace DevExpress.Utils
         private readonly Control owner;
         private Font font;
 
-        public AppearanceObject(Control owner)
+        internal AppearanceObject(Control owner)
         {
             this.owner = owner;
             Options = new AppearanceOptions(this);
@@ -104,7 +101,7 @@ namespace DevExpress.Utils
 
     public class DXMouseEventArgs : MouseEventArgs
     {
-        public DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta)
+        internal DXMouseEventArgs(MouseButtons buttons, int clicks, int x, int y, int delta)
             : base(buttons, clicks, x, y, delta)
         {
         }

@@ -1,7 +1,9 @@
 // Stand-in for DevExpress.XtraBars (DevExpress WinForms): the bar items a RibbonControl shows.
 // Items only hold their state and raise their events; RibbonControl renders them as WinForms
-// controls and follows their changes through the internal Changed event.
+// controls and follows their changes through the internal Changed event. OwnedCollection is the
+// collection type of the ribbon's pages and groups and of the TabPane's pages.
 using System;
+using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;
 using DevExpress.Utils;
@@ -12,16 +14,39 @@ namespace DevExpress.XtraBars
     public enum BarItemVisibility
     {
         Always,
-        Never,
-        OnlyInCustomizing,
-        OnlyInRuntime
+        Never
+    }
+
+    // A collection that tells its owner of each item added, through the action it was made with.
+    public class OwnedCollection<T> : Collection<T>
+    {
+        private readonly Action<T> added;
+
+        internal OwnedCollection(Action<T> added)
+        {
+            this.added = added;
+        }
+
+        public void AddRange(T[] items)
+        {
+            foreach (T item in items)
+            {
+                Add(item);
+            }
+        }
+
+        protected override void InsertItem(int index, T item)
+        {
+            base.InsertItem(index, item);
+            added(item);
+        }
     }
 
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class ItemClickEventArgs : EventArgs
     {
-        public ItemClickEventArgs(BarItem item)
+        internal ItemClickEventArgs(BarItem item)
         {
             Item = item;
         }
@@ -85,7 +110,7 @@ namespace DevExpress.XtraBars
 
         internal event EventHandler Changed;
 
-        protected void OnChanged()
+        internal void OnChanged()
         {
             Changed?.Invoke(this, EventArgs.Empty);
         }

@@ -16,21 +16,11 @@ namespace DevExpress.XtraEditors
 {
     public enum ImageLocation
     {
-        Default,
-        TopLeft,
-        TopCenter,
-        TopRight,
-        MiddleLeft,
-        MiddleCenter,
-        MiddleRight,
-        BottomLeft,
-        BottomCenter,
-        BottomRight
+        MiddleCenter
     }
 
     public class SimpleButton : Button
     {
-        private ImageLocation imageLocation;
         private string toolTipText;
         private System.Windows.Forms.ToolTip toolTip;
 
@@ -41,15 +31,8 @@ namespace DevExpress.XtraEditors
 
         public AppearanceObject Appearance { get; }
 
-        public ImageLocation ImageLocation
-        {
-            get { return imageLocation; }
-            set
-            {
-                imageLocation = value;
-                ImageAlign = value == ImageLocation.Default ? ContentAlignment.MiddleCenter : (ContentAlignment)Enum.Parse(typeof(ContentAlignment), value.ToString());
-            }
-        }
+        // MiddleCenter, the only location, is where a WinForms button puts its image already.
+        public ImageLocation ImageLocation { get; set; }
 
         // Shown as a WinForms tooltip over the button.
         public string ToolTip
@@ -229,20 +212,13 @@ namespace DevExpress.XtraEditors.Controls
 {
     public enum ButtonPredefines
     {
-        Glyph,
-        Close,
-        OK,
-        Delete,
-        Ellipsis,
-        Combo,
-        DropDown
+        Combo
     }
 
     public enum TextEditStyles
     {
         Standard,
-        DisableTextEditor,
-        HideTextEditor
+        DisableTextEditor
     }
 
     // A button of an editor; kept but not drawn.
@@ -250,10 +226,7 @@ namespace DevExpress.XtraEditors.Controls
     {
         public EditorButton(ButtonPredefines kind)
         {
-            Kind = kind;
         }
-
-        public ButtonPredefines Kind { get; }
     }
 }
 

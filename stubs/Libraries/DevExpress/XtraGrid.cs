@@ -107,15 +107,17 @@ namespace DevExpress.XtraGrid
                 {
                     continue;
                 }
+                // A property marked [Browsable(false)] gets a hidden, unbound column.
                 DataGridViewColumn gridColumn = prop.PropertyType == typeof(bool) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
                 gridColumn.Name = prop.Name;
                 gridColumn.HeaderText = prop.DisplayName;
+                gridColumn.Visible = prop.IsBrowsable;
                 if (prop.IsBrowsable)
                 {
                     gridColumn.DataPropertyName = prop.Name;
                 }
                 grid.Columns.Add(gridColumn);
-                view.Columns.Add(new GridColumn(prop, gridColumn));
+                view.Columns.Add(new GridColumn(prop));
             }
             grid.DataSource = dataSource;
         }
@@ -202,34 +204,12 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
 
 namespace DevExpress.XtraGrid.Columns
 {
-    // One bound property. A property marked [Browsable(false)] gets a hidden column.
+    // One bound property; GridView reads its values through the descriptor.
     public class GridColumn
     {
-        private readonly DataGridViewColumn gridColumn;
-
-        internal GridColumn(PropertyDescriptor descriptor, DataGridViewColumn gridColumn)
+        internal GridColumn(PropertyDescriptor descriptor)
         {
             Descriptor = descriptor;
-            this.gridColumn = gridColumn;
-            FieldName = descriptor.Name;
-            Name = "col" + descriptor.Name;
-            Caption = descriptor.DisplayName;
-            Visible = descriptor.IsBrowsable;
-        }
-
-        public string FieldName { get; }
-        public string Name { get; set; }
-
-        public string Caption
-        {
-            get { return gridColumn.HeaderText; }
-            set { gridColumn.HeaderText = value; }
-        }
-
-        public bool Visible
-        {
-            get { return gridColumn.Visible; }
-            set { gridColumn.Visible = value; }
         }
 
         internal PropertyDescriptor Descriptor { get; }
@@ -237,10 +217,10 @@ namespace DevExpress.XtraGrid.Columns
 
     public class GridColumnCollection : Collection<GridColumn>
     {
-        // The column bound to fieldName, or null.
+        // The column of the property named fieldName, or null.
         public GridColumn this[string fieldName]
         {
-            get { return this.FirstOrDefault(x => x.FieldName == fieldName); }
+            get { return this.FirstOrDefault(x => x.Descriptor.Name == fieldName); }
         }
     }
 }
