@@ -7,7 +7,7 @@ programa=$1
 dotnet build NotaDeEntrega.slnx -nologo -v q
 if ! (echo > /dev/tcp/127.0.0.1/14330) 2>/dev/null; then
     dotnet stubs/SqlServer/bin/Debug/SqlServer.dll &
-    until (echo > /dev/tcp/127.0.0.1/14330) 2>/dev/null; do sleep 0.2; done
+    for _ in $(seq 150); do (echo > /dev/tcp/127.0.0.1/14330) 2>/dev/null && break; sleep 0.2; done
 fi
 cd 00?_$programa/src/bin/Debug
 export LANG=es_AR.UTF-8 MONO_IOMAP=all

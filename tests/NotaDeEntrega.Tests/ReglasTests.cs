@@ -122,6 +122,7 @@ namespace NotaDeEntrega.Tests
 
             Assert.Equal("D1", Valor(rv, "Destinacion"));
             Assert.Equal("05/12/2026", Valor(rv, "FechaRemito"));
+            Assert.Equal("1.5", Valor(rv, "Total"));
             Assert.Null(Valor(rv, "ImgPath"));
 
             ReportLib.SetParamsCargaManual(nota, rv, null);
