@@ -3,6 +3,7 @@ using NotaDeEntrega.DA.ReflectiveDA;
 using NotaDeEntrega.Model.Entities;
 using NotaDeEntrega.Model.Interfaces;
 using System;
+using System.Data.SqlClient;
 using System.Linq;
 using Xunit;
 
@@ -74,6 +75,29 @@ namespace NotaDeEntrega.Tests
 
             var gomez = RemitoDA.Get<ICliente>(new Cliente(), new SqlParam("Nombre", "Gómez", SqlComparision.Like)).Select(x => x.Cuit).OrderBy(x => x);
             Assert.Equal(new[] { "20-1", "20-2" }, gomez);
+
+            // An OR after the last condition, and two conditions on one column.
+            var unoOEva = RemitoDA.Get<ICliente>(new Cliente(), new SqlParam("Cuit", "20-1", SqlComparision.Equal, SqlClauseSeparator.OR), new SqlParam("Nombre", "Eva Paz", SqlComparision.Equal, SqlClauseSeparator.OR));
+            Assert.Equal(new[] { "20-1", "20-3" }, unoOEva.Select(x => x.Cuit).OrderBy(x => x));
+            var entre = RemitoDA.Get<ICliente>(new Cliente(), new SqlParam("Cuit", "20-1", SqlComparision.GreaterThanOrEqualTo), new SqlParam("Cuit", "20-2", SqlComparision.LesserThanOrEqualTo));
+            Assert.Equal(new[] { "20-1", "20-2" }, entre.Select(x => x.Cuit).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void AddressAndCarrierWritesPassTheirErrorsOnAndAnEmptyNumberingGivesOne()
+        {
+            // Neither table is on this database, so every write fails.
+            var domicilios = new DomiciliosDA(Base.Internos);
+            Assert.ThrowsAny<SqlException>(() => domicilios.Save("N", "20-1", "Exento", "Calle 1", "2000", "Rosario"));
+            Assert.ThrowsAny<SqlException>(() => domicilios.Update("1", "N", "20-1", "Exento", "Calle 1", "2000", "Rosario"));
+            Assert.ThrowsAny<SqlException>(() => domicilios.Delete("1"));
+            var transportistas = new TransportistasDA(Base.Internos);
+            Assert.ThrowsAny<SqlException>(() => transportistas.Save("T", "T SA", "30-1", "Ruta 9"));
+            Assert.ThrowsAny<SqlException>(() => transportistas.Update("1", "T", "T SA", "30-1", "Ruta 9"));
+            Assert.ThrowsAny<SqlException>(() => transportistas.Delete("1"));
+
+            Base.Ejecutar(Base.Internos, "DROP TABLE IF EXISTS NUMERACION_REMITOS; CREATE TABLE NUMERACION_REMITOS (NRO_DE_REMITO int, ID_EMPRESA varchar(10))");
+            Assert.Equal(1, new GuardarDA(Base.Internos).getNroDeBoleta(""));
         }
 
         [Fact]
@@ -86,6 +110,13 @@ namespace NotaDeEntrega.Tests
                 Assert.Contains("No se encontró LastGenId en NotaDeEntregaKV", Programa.Responder());
                 p.Cargado();
                 Assert.Equal("", p.Parametro("NroRemitoString"));
+
+                // Asked to go on to the next number, it writes nothing over the unread value.
+                p.Clic("btnImprimir");
+                Programa.Pulsar(Programa.Dialogo("Print"), "Cancel");
+                Programa.Responder("Yes");
+                Assert.Contains("No se encontró LastGenId en NotaDeEntregaKV", Programa.Responder());
+                Assert.Equal("abc", Base.Valor(Base.Kv, "SELECT Value FROM NotaDeEntregaKV WHERE [Key] = 'LastGenId'"));
             }
 
             Base.Ejecutar(Base.Kv, "DELETE FROM NotaDeEntregaKV");

@@ -302,6 +302,15 @@ namespace NotaDeEntrega.Tests
                 Assert.Equal("1", Base.Valor(Base.Kv, "SELECT Value FROM NotaDeEntregaKV WHERE [Key] = 'LastGenId'"));
                 Assert.Equal("", p.Parametro("Destinacion"));
                 Assert.Equal("Nota de Entrega", p.Parametro("TituloRemito"));
+
+                // The pre-printed layout stays on, with the new number.
+                p.Clic("togPreimpreso");
+                Programa.Hasta(() => p.En(() => Reporte(p).LocalReport.ReportPath) == "RemitoZentarexPreimpreso.rdlc");
+                p.Clic("btnImprimir");
+                Programa.Pulsar(Programa.Dialogo("Print"), "Cancel");
+                Programa.Responder("Yes");
+                Programa.Hasta(() => p.Parametro("NroRemitoString") == "Nº 00000002");
+                Assert.Equal("RemitoZentarexPreimpreso.rdlc", p.En(() => Reporte(p).LocalReport.ReportPath));
             }
         }
 

@@ -42,15 +42,15 @@ namespace NotaDeEntrega.Tests
         {
             Query query = ReflectiveQueryCreator.Select(new Cliente(), new SqlParam("Cuit", "20-1"), new SqlParam("Nombre", "ac", SqlComparision.Like));
 
-            Assert.Equal("SELECT * FROM [dbo].[ClienteRemito]  WHERE (Cuit = @Cuit) AND (Nombre LIKE @Nombre)", query.QueryString);
-            Assert.Equal("20-1", query.Parameters.Get<string>("Cuit"));
-            Assert.Equal("%ac%", query.Parameters.Get<string>("Nombre"));
+            Assert.Equal("SELECT * FROM [dbo].[ClienteRemito]  WHERE (Cuit = @Cuit_W0) AND (Nombre LIKE @Nombre_W1)", query.QueryString);
+            Assert.Equal("20-1", query.Parameters.Get<string>("Cuit_W0"));
+            Assert.Equal("%ac%", query.Parameters.Get<string>("Nombre_W1"));
         }
 
         [Fact]
         public void InsertAndUpdateTakeTheInsertableColumnsAsParameters()
         {
-            var nota = new ParamsCargaManualCaltalin { Destinacion = "D1", Total = "100" };
+            var nota = new ParamsCargaManualCaltalin { Destinacion = "D1", Total = "100", NroRemito = "8" };
 
             Query insert = ReflectiveQueryCreator.Insert(nota);
             Assert.StartsWith("INSERT INTO [dbo].[Remito_Params] (", insert.QueryString);
@@ -63,8 +63,10 @@ namespace NotaDeEntrega.Tests
             Query update = ReflectiveQueryCreator.Update(nota, new SqlParam("NroRemito", "7"));
             Assert.StartsWith("UPDATE [dbo].[Remito_Params] SET ", update.QueryString);
             Assert.Contains("Total = @Total", update.QueryString);
-            Assert.EndsWith(" WHERE (NroRemito = @NroRemito)", update.QueryString);
-            Assert.Equal("7", update.Parameters.Get<string>("NroRemito"));
+            Assert.EndsWith(" WHERE (NroRemito = @NroRemito_W11)", update.QueryString);
+            Assert.Equal("7", update.Parameters.Get<string>("NroRemito_W11"));
+            // The condition on a column that is also set leaves the note's own value.
+            Assert.Equal("8", update.Parameters.Get<string>("NroRemito"));
         }
 
         [Fact]
@@ -97,6 +99,7 @@ namespace NotaDeEntrega.Tests
             Assert.Equal(42L, EntitiesHandler.ChangeType("42", typeof(long)));
             Assert.Null(EntitiesHandler.ChangeType(null, typeof(string)));
             Assert.Throws<InvalidCastException>(() => EntitiesHandler.ChangeType(null, typeof(int)));
+            Assert.Null(EntitiesHandler.ChangeType(null, typeof(int?)));
             Assert.Throws<ArgumentException>(() => EntitiesHandler.ChangeType("Contains", typeof(SqlComparision)));
         }
 

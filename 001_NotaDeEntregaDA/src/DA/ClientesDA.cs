@@ -17,8 +17,7 @@ namespace NotaDeEntrega.DA.DA
         }
 
         /// <summary>
-        /// Same pattern as the folder load, but errors are swallowed silently, so a null result
-        /// gives the caller no reason.
+        /// Same pattern as the folder load: an error is shown and the result is null.
         /// </summary>
         public Clientes LoadClientes(string Vista = "IMPORTADORES")
         {
@@ -49,8 +48,8 @@ namespace NotaDeEntrega.DA.DA
                     }
                 }
             }
-            catch (Exception) {
-
+            catch (Exception ex) {
+                System.Windows.Forms.MessageBox.Show(ex.ToString());
                 return null;
             }
         }        

@@ -17,7 +17,7 @@ namespace NotaDeEntrega.DA.DA
           connectionString = connection;
       }
       /// <summary>
-      /// Loads the whole address book; any error yields null with no message.
+      /// Loads the whole address book; any error is shown and yields null.
       /// </summary>
       public Domicilios LoadDomicilio()
       {
@@ -42,15 +42,15 @@ namespace NotaDeEntrega.DA.DA
                   }
               }
           }
-          catch (Exception)
+          catch (Exception ex)
           {
-              
+              MessageBox.Show(ex.ToString());
               return null;
           }
       }
       /// <summary>
-      /// Returns an empty Domicilios when no row matches, but null when the query fails, so callers
-      /// must tell the two apart.
+      /// Returns an empty Domicilios when no row matches, but null when the query fails (the error is
+      /// shown), so callers must tell the two apart.
       /// </summary>
       public Domicilios LoadDomicilioByID(string ID)
       {
@@ -88,9 +88,9 @@ namespace NotaDeEntrega.DA.DA
                   }
               }
           }
-          catch (Exception)
+          catch (Exception ex)
           {
-
+              MessageBox.Show(ex.ToString());
 
               return null;
           }
@@ -105,8 +105,8 @@ namespace NotaDeEntrega.DA.DA
 
       }
       /// <summary>
-      /// Inserts one address; no identifier is passed, so the table assigns it, and errors are
-      /// swallowed so the caller never learns of failure.
+      /// Inserts one address; no identifier is passed, so the table assigns it, and errors reach
+      /// the caller.
       /// </summary>
       public void Save(string nombre, string cuit, string condicion_IVA, string domicilio, string cp, string localidad)
       {
@@ -131,13 +131,13 @@ namespace NotaDeEntrega.DA.DA
           }
           catch (Exception)
           {
-
+              throw;
              
           }
       }
       /// <summary>
-      /// Overwrites every field of the row with the given ID; no match or an error changes nothing
-      /// and reports nothing.
+      /// Overwrites every field of the row with the given ID; no match changes nothing and reports
+      /// nothing, while an error reaches the caller.
       /// </summary>
       public void Update(string ID, string nombre, string cuit, string condicion_IVA, string domicilio, string cp, string localidad)
       {
@@ -163,12 +163,12 @@ namespace NotaDeEntrega.DA.DA
           }
           catch (Exception)
           {
-
+              throw;
 
           }
       }
       /// <summary>
-      /// Deletes by ID; a missing row or a failure is silently ignored.
+      /// Deletes by ID; a missing row is silently ignored, while a failure reaches the caller.
       /// </summary>
       public void Delete(string ID)
       {
@@ -190,7 +190,7 @@ namespace NotaDeEntrega.DA.DA
           }
           catch (Exception)
           {
-              
+              throw;
               
           }
       }

@@ -31,9 +31,10 @@ namespace NotaDeEntrega.DA.DA
                         comando.Connection = conexion;
                         comando.CommandTimeout = 90;
                         comando.CommandText = "select max(nro_de_remito) from NUMERACION_REMITOS";
-                        // With an empty table MAX returns NULL, which becomes "" and makes ToInt32
-                        // throw; this method does not catch it.
-                        numero = Convert.ToInt32(comando.ExecuteScalar().ToString());
+                        // With an empty table MAX returns NULL, which becomes ""; as for a company
+                        // with no notes, the result is then 1.
+                        string valor = comando.ExecuteScalar().ToString();
+                        numero = Convert.ToInt32(valor == "" ? "1" : valor);
                         return numero;
 
                     }
@@ -249,8 +250,8 @@ namespace NotaDeEntrega.DA.DA
                 }
                 catch (Exception ex)
                 {
-                    // The error is shown, not rethrown, so the caller cannot tell whether the note
-                    // was saved.
+                    // The error is shown, then rethrown after the rollback, so the caller knows the
+                    // note was not saved.
                     MessageBox.Show("Ha ocurrido un error al insertar los registros en la base. Se hara un Rollback." + ex.Message.ToString());
                     try
                     {
@@ -263,7 +264,7 @@ namespace NotaDeEntrega.DA.DA
                         MessageBox.Show("Rollback error " + ex2.GetType());
                         MessageBox.Show(ex2.Message.ToString());
                     }
-
+                    throw;
                 }
 
             }

@@ -290,6 +290,7 @@ namespace NotaDeEntrega.DA.DA
                         MessageBox.Show("Rollback error " + ex2.GetType());
                         MessageBox.Show(ex2.Message.ToString());
                     }
+                    throw;
                 }
             }
         }

@@ -43,9 +43,9 @@ namespace NotaDeEntrega.DA.DA
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                MessageBox.Show(ex.ToString());
                 return null;
             }
 
@@ -76,7 +76,7 @@ namespace NotaDeEntrega.DA.DA
             }
             catch (Exception)
             {
-                
+                throw;
             }
         }
 
@@ -168,7 +168,7 @@ namespace NotaDeEntrega.DA.DA
             }
             catch (Exception)
             {
-               
+                throw;
             }
         }
 
@@ -192,7 +192,7 @@ namespace NotaDeEntrega.DA.DA
             }
             catch (Exception)
             {
-                
+                throw;
                 
             }
 

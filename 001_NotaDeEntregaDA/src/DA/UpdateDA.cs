@@ -31,19 +31,21 @@ namespace NotaDeEntrega.DA.DA
                 string Actual = ConfigurationManager.AppSettings["VersionEnsamblado"].ToString(); //SE OBTIENE LA VERSION DEL ENSAMBLADO DE LA CONFIGURACION          
 
                 string Nueva;
-                WebClient cv = new WebClient();//SE ABRE UN WEBCLIENT PARA COMPRUBAR LA VERSION DISPONIBLE
+                string version;
+                using (WebClient cv = new WebClient())//SE ABRE UN WEBCLIENT PARA COMPRUBAR LA VERSION DISPONIBLE
+                {
+                    version = cv.DownloadString("https://updates.example/sistemas/NotasDeEntrega/cliente//version.txt");
+                }
 
-                string version = cv.DownloadString("http://updates.example/sistemas/NotasDeEntrega/cliente//version.txt");
+                Nueva = version.ToString().Trim(); //SE OBTIENE LA VERSION DISPONIBLE DEL ENSAMBLADO DESDE EL SERVIDOR
 
-                Nueva = version.ToString(); //SE OBTIENE LA VERSION DISPONIBLE DEL ENSAMBLADO DESDE EL SERVIDOR
-
-                if (!Nueva.Contains(Actual)) //SE COMPARA CON LA ACTUAL SI SON DISTINTAS SE INICIARA LA ACTUALIZACION
+                if (Nueva != Actual) //SE COMPARA CON LA ACTUAL SI SON DISTINTAS SE INICIARA LA ACTUALIZACION
                 {
                     DialogResult Answer = MessageBox.Show("Nueva versión disponible" + "\n\n\n" + "¿Actualizar a la versión " + version + "?", "Actualización Dispomible", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk);
 
                     if (Answer == DialogResult.Yes) //SE CONFIRMA LA ACTUALIZACION Y SE ABRE LA DESCARGA DEL INSTALADOR
                     {
-                        System.Diagnostics.Process.Start("http://updates.example/sistemas/NotasDeEntrega/cliente/setupNotaDeEntrega.exe");
+                        System.Diagnostics.Process.Start("https://updates.example/sistemas/NotasDeEntrega/cliente/setupNotaDeEntrega.exe");
                         Save("VersionEnsamblado", Nueva);//ACTUALIZA LA VERSION EN EL CONFIG
                         Application.Exit();
                     }

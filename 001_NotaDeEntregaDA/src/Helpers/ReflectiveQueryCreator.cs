@@ -130,8 +130,8 @@ namespace NotaDeEntrega.DA.Helpers
             foreach (PropertyInfo Prop in Props)
             {
                 Result.QueryString += Prop.Name + " = @" + Prop.Name + ", ";
-                // If a where parameter shares a property's name, adding it again to the same
-                // DynamicParameters replaces this value.
+                // Where parameters carry a numbered name of their own, so a condition on this
+                // column does not replace this value.
                 Result.Parameters.Add(Prop.Name, Prop.GetValue(Entity, null));
             }
 
@@ -161,10 +161,9 @@ namespace NotaDeEntrega.DA.Helpers
                 AppendWhereParams(Query, param);
             }
 
-            // Cuts five characters: the trailing separator plus its space, e.g. "AND " plus the
-            // space after ") ". This only holds when every separator is three characters; with no
-            // params it cuts into " WHERE ".
-            Query.QueryString = Query.QueryString.Substring(0, Query.QueryString.Length - 5);
+            // Cuts the trailing separator plus its space and the space after ") ", e.g. " AND " or
+            // " OR ".
+            Query.QueryString = Query.QueryString.Substring(0, Query.QueryString.Length - Params.Last().Separator.ToString().Length - 2);
         }
 
         private static void AppendWhereParams(Query Query, params SqlParam[] Params)
@@ -173,16 +172,18 @@ namespace NotaDeEntrega.DA.Helpers
             {
 
                 // Operator text comes from the comparison's Description; the value always goes
-                // through a parameter named after the column.
-                Query.QueryString += "(" + param.Name + " " + GeneralUtil.ToDescriptionString(param.Comparision) + " @" + param.Name + ") ";
+                // through a parameter named after the column and numbered by its place, e.g.
+                // @Cuit_W2, so it does not replace a SET value or another condition on the column.
+                string Nombre = param.Name + "_W" + Query.Parameters.ParameterNames.Count();
+                Query.QueryString += "(" + param.Name + " " + GeneralUtil.ToDescriptionString(param.Comparision) + " @" + Nombre + ") ";
                 if (param.Comparision == SqlComparision.Like)
                 {
                     // Like wraps the value in % wildcards for a LIKE match.
-                    Query.Parameters.Add(param.Name, "%" + param.Value + "%");
+                    Query.Parameters.Add(Nombre, "%" + param.Value + "%");
                 }
                 else
                 {
-                    Query.Parameters.Add(param.Name, param.Value);
+                    Query.Parameters.Add(Nombre, param.Value);
                 }
                 // The separator is appended after every condition, including the last one;
                 // AppendWhere trims it off.

@@ -53,9 +53,9 @@ namespace NotaDeEntrega.Lib.GeneralHelpers {
 
         public static object ChangeType(object value, Type t) {
             if (value == null) {
-                if (t.IsValueType) {
-                    // Null cannot be stored in a value type, so the caller gets an exception
-                    // instead of a default value.
+                if (t.IsValueType && Nullable.GetUnderlyingType(t) == null) {
+                    // Null cannot be stored in a non-nullable value type, so the caller gets an
+                    // exception instead of a default value.
                     throw new InvalidCastException();
                 } else {
                     return null;

@@ -30,14 +30,14 @@ namespace NotaDeEntrega.Lib.GeneralHelpers {
                 Thread.Sleep(3000);
                 process.CloseMainWindow();
                 // The break makes this run at most once, so Kill follows after about one more
-                // second.
+                // second, unless the application has exited by then.
                 while (!process.HasExited) {
                     Thread.Sleep(1000);
                     process.CloseMainWindow();
                     break;
                 }
 
-                process.Kill();
+                if (!process.HasExited) { process.Kill(); }
             }
         }
 

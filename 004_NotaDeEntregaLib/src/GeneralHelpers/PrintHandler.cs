@@ -52,7 +52,7 @@ namespace NotaDeEntrega.Lib.GeneralHelpers
             byte[] bytes = RV.LocalReport.Render("PDF");
             // When the dialog gives back null, the file goes to the automatic desktop path
             // instead.
-            FilePath = FormHelpers.GeneralLib.SaveFileDialog("PDF files (.pdf)|.pdf", "FileName") ?? AutomaticPath(FileName);
+            FilePath = FormHelpers.GeneralLib.SaveFileDialog("PDF files (.pdf)|.pdf", FileName) ?? AutomaticPath(FileName);
             using (FileStream fs = new FileStream(FilePath, FileMode.Create))
             {
                 fs.Write(bytes, 0, bytes.Length);

@@ -7,11 +7,11 @@ namespace NotaDeEntrega.Model.Helpers
     public class DependenciesFactory
     {
         /// <summary>
-        /// Returns Entity when it is not null.
+        /// Returns Entity when it is not null, otherwise a new instance of T.
         /// </summary>
         public static T Make<T>(T Entity)
         {
-            return Entity != null ? Entity : (T)Activator.CreateInstance(Entity.GetType());
+            return Entity != null ? Entity : (T)Activator.CreateInstance(typeof(T));
         }
     }
 }

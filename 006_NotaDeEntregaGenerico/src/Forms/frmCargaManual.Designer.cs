@@ -981,8 +981,8 @@ namespace NotaDeEntregaGenerico.Forms
             // 
             this.txtNroRemito.Location = new System.Drawing.Point(163, 139);
             this.txtNroRemito.Maximum = new decimal(new int[] {
-            1410065407,
-            2,
+            2147483647,
+            0,
             0,
             0});
             this.txtNroRemito.Name = "txtNroRemito";

@@ -238,7 +238,7 @@ namespace NotaDeEntregaGenerico.Forms
             if (dialog.ShowDialog() == Microsoft.WindowsAPICodePack.Dialogs.CommonFileDialogResult.Ok)
             {
                 string SelectedPath = dialog.FileName;
-                txtPdfDefaultPath.Text = string.IsNullOrWhiteSpace(SelectedPath) ? txtImgPath.Text : SelectedPath;
+                txtPdfDefaultPath.Text = string.IsNullOrWhiteSpace(SelectedPath) ? txtPdfDefaultPath.Text : SelectedPath;
             }
         }
 
@@ -269,8 +269,8 @@ namespace NotaDeEntregaGenerico.Forms
 
         private void btnForceNroRemito_Click(object sender, EventArgs e)
         {
-            // The decimal is truncated to int. The control maximum is far above int range, so
-            // large values can overflow the cast.
+            // The decimal is truncated to int. The control maximum is the largest int, so the
+            // cast cannot overflow.
             ForceNroRemito = (int)txtNroRemito.Value;
         }
 

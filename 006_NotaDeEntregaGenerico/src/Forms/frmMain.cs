@@ -42,14 +42,6 @@ namespace NotaDeEntregaGenerico.Forms
             LogUtil.Log("Init frmMain - v. " + GetFileVersion() + ", volatile: " + Properties.Settings.Default.Volatile + ", data source: " + System.Configuration.ConfigurationManager.AppSettings["DataSource"], TipoLogEnum.Info);
             InitializeComponent();
             this.Dependencies = Dependencies;
-            if(Properties.Settings.Default.Volatile == false)
-            {
-                // Runs from the constructor, before frmMain_Load has called InitDA, so the lookups
-                // inside it go through RemitoDA before this form sets its connection string. The
-                // report parameters they fill can then be replaced by InitReportViewer when the
-                // form loads.
-                InitInterno();
-            }
         }
 
         private void frmMain_Load(object sender, EventArgs e)
@@ -71,6 +63,9 @@ namespace NotaDeEntregaGenerico.Forms
             if (Properties.Settings.Default.Volatile == false)
             {
                 InitDA();
+                // After InitDA has set the connection string and InitReportViewer the report, so
+                // the folder found fills the report that is shown.
+                InitInterno();
             }
             InitControls();
         }
@@ -300,10 +295,9 @@ namespace NotaDeEntregaGenerico.Forms
             try
             {
                 NotaDeEntrega.Lib.GeneralHelpers.Log.Loguear("Local Report: " + Dependencies.LocalReport, TipoLogEnum.Info);
-                // Re-applies the base report path and default header parameters. After printing
-                // this runs again, so the report goes back to the plain layout even if the
-                // pre-printed toggle is still on.
-                RV.LocalReport.ReportPath = Dependencies.LocalReport;
+                // Re-applies the report path of the layout the pre-printed toggle shows and the
+                // default header parameters. After printing this runs again.
+                RV.LocalReport.ReportPath = togPreimpreso.Checked ? Dependencies.LocalReportPreimpreso : Dependencies.LocalReport;
                 ReportLib.SetImage(RV, Properties.Settings.Default.DefaultLogo, "ImgPath");
                 ReportLib.SetParam(RV, new ReportParam { Name = "TituloRemito", Value = Properties.Settings.Default.DefaultTitle ?? "Nota de Entrega" });
                 ReportLib.SetParam(RV, new ReportParam { Name = "Membrete", Value = Properties.Settings.Default.DefaultMembrete });
@@ -362,8 +356,12 @@ namespace NotaDeEntregaGenerico.Forms
 
         private void IncrementNroRemito()
         {
-            // If the read fails and returns -1, this writes 0.
-            SetNroRemito(GetLastNroRemito() + 1);
+            // If the read fails and returns -1, nothing is written.
+            int NroRemito = GetLastNroRemito();
+            if (NroRemito != -1)
+            {
+                SetNroRemito(NroRemito + 1);
+            }
         }
 
         private void SetNroRemito(int Nro)
