@@ -18,6 +18,6 @@ if command -v cupsd >/dev/null; then
         lpadmin -d PDF
     fi
 fi
-cd 00?_$programa/src/bin/Debug
+cd src/$programa/bin/Debug
 export LANG=es_AR.UTF-8 MONO_IOMAP=all
 if [ -n "${DISPLAY:-}" ]; then mono $programa.exe; else xvfb-run -a mono $programa.exe; fi
