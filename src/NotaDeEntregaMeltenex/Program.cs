@@ -1,5 +1,4 @@
 using NotaDeEntrega.Model.Entities;
-using NotaDeEntrega.Model.Interfaces;
 using NotaDeEntregaGenerico.Forms;
 using NotaDeEntregaMeltenex.Entities;
 using System;
@@ -40,8 +39,8 @@ namespace NotaDeEntregaMeltenex
                 nota.AppName = "NotaDeEntregaMeltenex";
                 // Client-specific field and folder types are passed to the shared screen through
                 // its interfaces.
-                nota.ParamsCargaManualImpl = new ParamsCargaManualMeltenex() as IParamsCargaManual;
-                nota.CarpetaImpl = new CarpetaMeltenex() as ICarpeta;
+                nota.ParamsCargaManualImpl = new ParamsCargaManualMeltenex();
+                nota.CarpetaImpl = new CarpetaMeltenex();
                 Application.Run(new frmMain(nota));
             }
             catch (Exception e)

@@ -129,7 +129,7 @@ namespace NotaDeEntrega.Lib.GeneralHelpers
         {
             // With no name given, DateTime.Now.Ticks makes the name, e.g.
             // Remito_638000000000000000.pdf.
-            return $"{DefaultDesktopPath()}/{"Remito"}_{(String.IsNullOrWhiteSpace(FileName) ? DateTime.Now.Ticks.ToString() : FileName)}.pdf";
+            return $"{DefaultDesktopPath()}/Remito_{(String.IsNullOrWhiteSpace(FileName) ? DateTime.Now.Ticks.ToString() : FileName)}.pdf";
         }
         /// <summary>
         /// Devuelve la ruta default al escritorio, para guardar los archivos
